@@ -373,7 +373,7 @@ namespace DALMELIN.QR
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return string.Empty;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -606,7 +606,7 @@ namespace DALMELIN.QR
             {
                 brush = new SolidBrush(this.ThumbColor);
             }
-            e.Graphics.FillRectangle(brush, (this.panelUpArrow.Width - this.ThumbWidth) / 2, this.panelUpArrow.Height - 1, this.ThumbWidth, base.Height - ((this.panelUpArrow.Height + this.panelDownArrow.Height) - 1));
+            e.Graphics.FillRectangle(brush, (this.panelUpArrow.Width - this.ThumbWidth) / 2, this.panelUpArrow.Height + this.moThumbTop, this.ThumbWidth, this.moThumbHeight);
             Pen pen = new Pen(Color.FromArgb(0xb4, 0xb4, 0xb4));
             e.Graphics.DrawLine(new Pen(Color.FromArgb(0xe8, 0xe8, 0xe8)), 0, 15, this.panelUpArrow.Width, 15);
             e.Graphics.DrawLine(new Pen(Color.FromArgb(0xe8, 0xe8, 0xe8)), 0, this.Height - 15, this.panelUpArrow.Width, this.Height - 15);
@@ -659,6 +659,7 @@ namespace DALMELIN.QR
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void SetValue(int newValue)
         {
+            int oldValue = this._value;
             if (newValue < this.moMinimum)
             {
                 this._value = this.moMinimum;
@@ -675,6 +676,17 @@ namespace DALMELIN.QR
             int num2 = num - this.moThumbHeight;
             this.moThumbTop = (num2 * this._value) / (this.moMaximum - this.moLargeChange);
             this.Invalidate();
+            if (this._value != oldValue)
+            {
+                if (this.Scroll != null)
+                {
+                    this.Scroll(this, new ScrollEventArgs(ScrollEventType.ThumbPosition, oldValue, this._value));
+                }
+                if (this.ValueChanged != null)
+                {
+                    this.ValueChanged(this, EventArgs.Empty);
+                }
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -17,7 +17,7 @@ namespace DALMELIN.QR.Tests
             string result;
             Bitmap image = QRMain.ZZYQR(qr, out result);
             Assert.Equal("", result);
-            Assert.Equal("你好 DALMELIN 123", Reader.Read(image));
+            Assert.Equal("你好 DALMELIN 123", TestKit.Read(image));
         }
 
         [Fact]
@@ -41,11 +41,11 @@ namespace DALMELIN.QR.Tests
             QRCodeEncoder qr = new QRCodeEncoder { Data = "DALMELIN-128", codeType = 0, ifScale = 2 };
             string result;
             Bitmap bars = QRMain.ZZYQR(qr, out result);
-            Assert.Equal("DALMELIN-128", Reader.Read(bars));
+            Assert.Equal("DALMELIN-128", TestKit.Read(bars));
             qr.ifShow = true;
             Bitmap withText = QRMain.ZZYQR(qr, out result);
             Assert.True(withText.Height > bars.Height);
-            Assert.Equal("DALMELIN-128", Reader.Read(withText));
+            Assert.Equal("DALMELIN-128", TestKit.Read(withText));
         }
 
         [Fact]

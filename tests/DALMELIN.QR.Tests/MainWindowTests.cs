@@ -1,0 +1,85 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+using static DALMELIN.QR.Tests.TestKit;
+
+namespace DALMELIN.QR.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void DraggingTitleMovesWindowByPointerOffset()
+        {
+            using (QRMain main = new QRMain())
+            {
+                main.Location = new Point(100, 100);
+                Panel title = Get<Panel>(main, "panelTitle");
+                Call(main, "panelTitle_MouseDown", title, Mouse(MouseButtons.Left, 10, 10));
+                Call(main, "panelTitle_MouseMove", title, Mouse(MouseButtons.Left, 40, 25));
+                Assert.Equal(new Point(130, 115), main.Location);
+                Call(main, "panelTitle_MouseUp", title, Mouse(MouseButtons.Left, 40, 25));
+                Call(main, "panelTitle_MouseMove", title, Mouse(MouseButtons.None, 80, 80));
+                Assert.Equal(new Point(130, 115), main.Location);
+            }
+        }
+
+        [Fact]
+        public void MaximizeButtonTogglesWindowState()
+        {
+            using (QRMain main = new QRMain())
+            {
+                PictureBox max = Get<PictureBox>(main, "picMaximize");
+                Call(main, "PiC_MouseDown", max, Mouse(MouseButtons.Left, 1, 1));
+                Assert.Equal(FormWindowState.Maximized, main.WindowState);
+                Call(main, "PiC_MouseDown", max, Mouse(MouseButtons.Left, 1, 1));
+                Assert.Equal(FormWindowState.Normal, main.WindowState);
+            }
+        }
+
+        [Fact]
+        public void SetColLocationByOtherPlacesControlAfterAnother()
+        {
+            using (Form form = new Form())
+            {
+                Label label = new Label { Location = new Point(10, 20), Size = new Size(50, 20) };
+                TextBox box = new TextBox { Height = 24 };
+                form.Controls.Add(label);
+                form.Controls.Add(box);
+                QRMain.SetColLocationByOther(box, label, form, 6, form);
+                Assert.Equal(new Point(66, 20 + (20 - box.Height) / 2), box.Location);
+            }
+        }
+
+        [Fact]
+        public void CardScrollBarMovesVCardPanelWithinRange()
+        {
+            QRMain.QRCard = 1;
+            try
+            {
+                using (QRMain main = new QRMain())
+                {
+                    main.Show();
+                    Get<TabControl>(main, "tabControl1").SelectedIndex = 3;
+                    Call(main, "ControlLocation");
+                    ZZYvScrollbar bar = Get<ZZYvScrollbar>(main, "vScrollbarCard");
+                    Panel vcard = Get<Panel>(main, "panelVCard");
+                    Assert.True(bar.Visible);
+                    bar.Value = 10000;
+                    Assert.Equal(bar.Maximum - bar.LargeChange, bar.Value);
+                    Assert.True(bar.Value > 0);
+                    Assert.Equal(-bar.Value, vcard.Top);
+                    Call(main, "panel_MouseWheel", vcard, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                    Assert.Equal(-bar.Value, vcard.Top);
+                    bar.Value = -50;
+                    Assert.Equal(0, bar.Value);
+                    Assert.Equal(0, vcard.Top);
+                }
+            }
+            finally
+            {
+                QRMain.QRCard = 0;
+            }
+        }
+    }
+}
