@@ -358,7 +358,7 @@ namespace DALMELIN.QR
             if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\Download.exe"))
             {
                 request = WebRequest.Create(xmlAddres1);
-                request.Timeout = 10;
+                request.Timeout = 10000;
                 stream2 = request.GetResponse().GetResponseStream();
                 reader2 = new StreamReader(stream2);
                 document = new XmlDocument();
@@ -484,7 +484,7 @@ namespace DALMELIN.QR
         private void DownloadCount(string mark)
         {
             WebRequest request = WebRequest.Create(downloadCount + "?CPUID=" + GetMachineID() + "&mark=" + mark + "&ServerDate=" + DateTime.Now.ToString("yyyy-MM-dd"));
-            request.Timeout = 0xa;
+            request.Timeout = 0x2710;
             request.GetResponse().GetResponseStream();
         }
 

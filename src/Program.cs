@@ -13,6 +13,11 @@ namespace DALMELIN.QR
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            if (args.Length == 2)
+            {
+                QRMain.CommandLine(args[0], args[1]);
+                return;
+            }
             Application.Run(new QRMain());
         }
     }

@@ -54,32 +54,25 @@ namespace DALMELIN.QR.Tests
         [Fact]
         public void CardScrollBarMovesVCardPanelWithinRange()
         {
-            QRMain.QRCard = 1;
-            try
+            using (QRMain main = NewMain())
             {
-                using (QRMain main = new QRMain())
-                {
-                    main.Show();
-                    Get<TabControl>(main, "tabControl1").SelectedIndex = 3;
-                    Call(main, "ControlLocation");
-                    ZZYvScrollbar bar = Get<ZZYvScrollbar>(main, "vScrollbarCard");
-                    Panel vcard = Get<Panel>(main, "panelVCard");
-                    Assert.True(bar.Visible);
-                    bar.Value = 10000;
-                    Assert.Equal(bar.Maximum - bar.LargeChange, bar.Value);
-                    Assert.True(bar.Value > 0);
-                    Assert.Equal(-bar.Value, vcard.Top);
-                    Call(main, "panel_MouseWheel", vcard, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
-                    Assert.Equal(-bar.Value, vcard.Top);
-                    bar.Value = -50;
-                    Assert.Equal(0, bar.Value);
-                    Assert.Equal(0, vcard.Top);
-                }
+                main.Show();
+                QRMain.QRCard = 1;
+                Get<TabControl>(main, "tabControl1").SelectedIndex = 3;
+                ZZYvScrollbar bar = Get<ZZYvScrollbar>(main, "vScrollbarCard");
+                Panel vcard = Get<Panel>(main, "panelVCard");
+                Assert.True(bar.Visible);
+                bar.Value = 10000;
+                Assert.Equal(bar.Maximum - bar.LargeChange, bar.Value);
+                Assert.True(bar.Value > 0);
+                Assert.Equal(-bar.Value, vcard.Top);
+                Call(main, "panel_MouseWheel", vcard, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                Assert.Equal(-bar.Value, vcard.Top);
+                bar.Value = -50;
+                Assert.Equal(0, bar.Value);
+                Assert.Equal(0, vcard.Top);
             }
-            finally
-            {
-                QRMain.QRCard = 0;
-            }
+            NewMain().Dispose();
         }
     }
 }

@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
+using System.Linq;
 using System.Windows.Forms;
 using ZXing;
 
@@ -29,6 +32,46 @@ namespace DALMELIN.QR.Tests
         public static T Get<T>(object form, string field)
         {
             return (T)form.GetType().GetField(field, All).GetValue(form);
+        }
+
+        /// <summary>
+        /// 新的主窗口，设置恢复为初始值
+        /// </summary>
+        public static QRMain NewMain()
+        {
+            QRMain main = new QRMain();
+            Call(main, "OperatDefault");
+            return main;
+        }
+
+        /// <summary>
+        /// 执行action，关闭其间弹出的对话框，返回对话框的个数
+        /// </summary>
+        public static int CloseDialogs(Action action)
+        {
+            List<Form> before = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+            {
+                before.Add(f);
+            }
+            int closed = 0;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        if (!before.Contains(f))
+                        {
+                            f.Close();
+                            closed++;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return closed;
         }
 
         public static MouseEventArgs Mouse(MouseButtons button, int x, int y)
