@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using static DALMELIN.QR.Tests.TestKit;
+
+namespace DALMELIN.QR.Tests
+{
+    public class UpdateTests
+    {
+        /// <summary>
+        /// 在本机端口上提供stubs中的更新文件，版本号换成version
+        /// </summary>
+        private static HttpListener Serve(string version)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "stubs")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            string xml = File.ReadAllText(Path.Combine(dir, "stubs", "www", "mysoft", "update", "DALMELIN.QR.xml"));
+            xml = xml.Replace("<version>2.0</version>", "<version>" + version + "</version>");
+            HttpListener listener = new HttpListener();
+            int port = new Random().Next(20000, 40000);
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            dalmelinUpdate.xmlAddres1 = "http://127.0.0.1:" + port + "/mysoft/update/DALMELIN.QR.xml";
+            new Thread(delegate ()
+            {
+                try
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext context = listener.GetContext();
+                        byte[] body = Encoding.UTF8.GetBytes(xml);
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true }.Start();
+            return listener;
+        }
+
+        [Fact]
+        public void CheckUpdateFindsNewerVersionOnly()
+        {
+            string url = "";
+            using (HttpListener listener = Serve("2.0"))
+            {
+                Assert.Equal(1, dalmelinUpdate.CheckUpdate(ref url));
+                Assert.Equal("http://srv1.example/mysoft/update/DALMELIN.QR.exe", url);
+            }
+            using (HttpListener listener = Serve(DALMELINUpdateOption.UpdatePlugVersion))
+            {
+                Assert.Equal(0, dalmelinUpdate.CheckUpdate(ref url));
+            }
+        }
+
+        [Fact]
+        public void BackgroundCheckShowsUpdateLink()
+        {
+            using (HttpListener listener = Serve("9.5"))
+            using (QRMain main = NewMain())
+            {
+                main.Show();
+                Call(main, "BackCheckUdate");
+                Assert.True(QRMain.IsHaveUpdate);
+                Assert.True(Get<LinkLabel>(main, "linkUpdate").Visible);
+            }
+        }
+
+        [Fact]
+        public void AdvertShowsWithPictureAndHidesOnTimer()
+        {
+            using (QRMain main = NewMain())
+            {
+                main.Show();
+                dalmelinUpdate.adPic = null;
+                Call(main, "SetImageVisible");
+                Assert.False(Get<Panel>(main, "panelAD").Visible);
+                dalmelinUpdate.adPic = new System.Drawing.Bitmap(468, 60);
+                Call(main, "SetImageVisible");
+                Assert.True(Get<Panel>(main, "panelAD").Visible);
+                Assert.True(Get<System.Windows.Forms.Timer>(main, "timerAD").Enabled);
+                Call(main, "timerAD_Tick", null, EventArgs.Empty);
+                Assert.False(Get<Panel>(main, "panelAD").Visible);
+                dalmelinUpdate.adPic = null;
+            }
+        }
+    }
+}
