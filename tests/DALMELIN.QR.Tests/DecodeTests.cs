@@ -133,7 +133,7 @@ namespace DALMELIN.QR.Tests
                 Assert.NotNull(QRMain.ShotImg);
                 Assert.Equal("on screen", Get<TextBox>(main, "txtDecodedData").Text);
                 Assert.True(main.Visible);
-                QRMain.Hotkey1 = 0;
+                Call(main, "MenuHotkey_Click", null, EventArgs.Empty);
             }
         }
     }
