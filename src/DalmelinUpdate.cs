@@ -314,7 +314,7 @@ namespace DALMELIN.QR
             {
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate");
             }
-            if (!(!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\UseCount.ini") ? !File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate\UseCount.ini") : true))
+            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\UseCount.ini") || !File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate\UseCount.ini"))
             {
                 stream = File.Create(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate\UseCount.ini", 0x40);
                 stream.Close();
@@ -364,6 +364,7 @@ namespace DALMELIN.QR
                 document = new XmlDocument();
                 document.XmlResolver = null;
                 document.LoadXml(reader2.ReadToEnd());
+                reader2.Close();
                 node2 = document.DocumentElement;
                 if (node2 != null)
                 {
@@ -485,7 +486,7 @@ namespace DALMELIN.QR
         {
             WebRequest request = WebRequest.Create(downloadCount + "?CPUID=" + GetMachineID() + "&mark=" + mark + "&ServerDate=" + DateTime.Now.ToString("yyyy-MM-dd"));
             request.Timeout = 0x2710;
-            request.GetResponse().GetResponseStream();
+            request.GetResponse().GetResponseStream().Close();
         }
 
         private void CloseForm()
@@ -581,7 +582,7 @@ namespace DALMELIN.QR
             ASCIIEncoding encoding = new ASCIIEncoding();
             WebRequest request = WebRequest.Create(downloadCount + "?CPUID=" + GetMachineID() + "&Mark=UseCount&key=" + Convert.ToBase64String(encoding.GetBytes(str)));
             request.Timeout = 0x2710;
-            request.GetResponse().GetResponseStream();
+            request.GetResponse().GetResponseStream().Close();
         }
 
         public static string GetMachineID()

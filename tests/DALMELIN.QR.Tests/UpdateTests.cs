@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -12,9 +13,9 @@ namespace DALMELIN.QR.Tests
     public class UpdateTests
     {
         /// <summary>
-        /// 在本机端口上提供stubs中的更新文件，版本号换成version
+        /// 在本机端口上提供stubs中的更新文件，版本号换成version；收到的请求记入requests
         /// </summary>
-        private static HttpListener Serve(string version)
+        private static HttpListener Serve(string version, List<string> requests = null)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "stubs")))
@@ -28,6 +29,7 @@ namespace DALMELIN.QR.Tests
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             dalmelinUpdate.xmlAddres1 = "http://127.0.0.1:" + port + "/mysoft/update/DALMELIN.QR.xml";
+            dalmelinUpdate.downloadCount = "http://127.0.0.1:" + port + "/mysoft/Update/DownloadCount.aspx";
             new Thread(delegate ()
             {
                 try
@@ -35,6 +37,7 @@ namespace DALMELIN.QR.Tests
                     while (listener.IsListening)
                     {
                         HttpListenerContext context = listener.GetContext();
+                        requests?.Add(context.Request.RawUrl);
                         byte[] body = Encoding.UTF8.GetBytes(xml);
                         context.Response.OutputStream.Write(body, 0, body.Length);
                         context.Response.Close();
@@ -59,6 +62,25 @@ namespace DALMELIN.QR.Tests
             using (HttpListener listener = Serve(DALMELINUpdateOption.UpdatePlugVersion))
             {
                 Assert.Equal(0, dalmelinUpdate.CheckUpdate(ref url));
+            }
+        }
+
+        [Fact]
+        public void StartUpdateOnFreshMachineReachesServerThreeTimes()
+        {
+            string url = "";
+            File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\UseCount.ini");
+            File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate\UseCount.ini");
+            List<string> requests = new List<string>();
+            using (HttpListener listener = Serve("2.0", requests))
+            using (dalmelinUpdate update = new dalmelinUpdate(0))
+            {
+                Assert.Equal(1, dalmelinUpdate.CheckUpdate(ref url));
+                Call(update, "DownloadCount", "0");
+                dalmelinUpdate.UseCount();
+                Assert.Equal(3, requests.Count);
+                Assert.Contains("mark=0", requests[1]);
+                Assert.Contains("Mark=UseCount", requests[2]);
             }
         }
 
