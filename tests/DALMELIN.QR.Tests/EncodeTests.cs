@@ -107,6 +107,7 @@ namespace DALMELIN.QR.Tests
             using (QRMain main = NewMain())
             {
                 TextBox password = Get<TextBox>(main, "txtPassword");
+                password.Text = "typed";
                 Get<CheckBox>(main, "chkShowPass").Checked = true;
                 Assert.False(password.UseSystemPasswordChar);
                 Get<ComboBox>(main, "cboWIFI").SelectedIndex = 2;

@@ -68,6 +68,7 @@ namespace DALMELIN.QR.Tests
                 main.Show();
                 Assert.Equal("產生", Get<Button>(main, "btnGenerate").Text);
                 Assert.True(Get<ToolStripMenuItem>(main, "MenuLanguage_cht").Checked);
+                Assert.Equal("複製", Get<PictureBox>(main, "picEncode").ContextMenuStrip.Items[0].Text);
                 Call(main, "MenuLanguage_Click", Get<ToolStripMenuItem>(main, "MenuLanguage_chs"), EventArgs.Empty);
             }
         }
