@@ -98,6 +98,19 @@ namespace DALMELIN.QR.Tests
         }
 
         [Fact]
+        public void AdvertClickCountsAndProgramGoesOnWithoutBrowser()
+        {
+            using (QRMain main = NewMain())
+            {
+                main.Show();
+                int clicks = QRMain.iAD;
+                CloseDialogs(() => Call(main, "pictureBoxAD_Click", null, EventArgs.Empty));
+                Assert.Equal(clicks + 1, QRMain.iAD);
+                Assert.True(main.Visible);
+            }
+        }
+
+        [Fact]
         public void AdvertShowsWithPictureAndHidesOnTimer()
         {
             using (QRMain main = NewMain())
