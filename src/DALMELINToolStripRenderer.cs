@@ -61,8 +61,10 @@ namespace DALMELIN.QR
         {
             if (!e.ToolStrip.IsDropDown)
             {
-                Pen pen = new Pen(Color.FromArgb(160, 160, 160));
-                e.Graphics.DrawLine(pen, 0, e.ToolStrip.Height - 1, e.ToolStrip.Width - 1, e.ToolStrip.Height - 1);
+                using (Pen pen = new Pen(Color.FromArgb(160, 160, 160)))
+                {
+                    e.Graphics.DrawLine(pen, 0, e.ToolStrip.Height - 1, e.ToolStrip.Width - 1, e.ToolStrip.Height - 1);
+                }
             }
         }
 
@@ -78,11 +80,15 @@ namespace DALMELIN.QR
             {
                 int x = e.ArrowRectangle.Left + 2;
                 int y = (e.ArrowRectangle.Top + e.ArrowRectangle.Bottom) / 2;
-                GraphicsPath path = new GraphicsPath();
-                path.AddLine((PointF) new Point(x, y - 3), (PointF) new Point(x + 3, y));
-                path.AddLine((PointF) new Point(x, y + 3), (PointF) new Point(x, y - 3));
-                e.Graphics.DrawPath(new Pen(Color.FromArgb(0x27, 0x27, 0x27)), path);
-                e.Graphics.FillPath(new SolidBrush(Color.FromArgb(0x27, 0x27, 0x27)), path);
+                using (GraphicsPath path = new GraphicsPath())
+                using (Pen pen = new Pen(Color.FromArgb(0x27, 0x27, 0x27)))
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(0x27, 0x27, 0x27)))
+                {
+                    path.AddLine((PointF) new Point(x, y - 3), (PointF) new Point(x + 3, y));
+                    path.AddLine((PointF) new Point(x, y + 3), (PointF) new Point(x, y - 3));
+                    e.Graphics.DrawPath(pen, path);
+                    e.Graphics.FillPath(brush, path);
+                }
             }
             else if (e.Item.Owner != null)
             {
@@ -90,7 +96,10 @@ namespace DALMELIN.QR
                 int num3 = x + e.ArrowRectangle.Width;
                 int num4 = e.ArrowRectangle.Top + (e.ArrowRectangle.Height / 2);
                 Point[] pointArray1 = new Point[] { new Point(x, num4 - 3), new Point(num3 - 1, num4 - 3), new Point((x + (e.ArrowRectangle.Width / 2)) - 1, num4 + 2) };
-                e.Graphics.DrawPolygon(new Pen(Color.FromArgb(0x27, 0x27, 0x27)), pointArray1);
+                using (Pen pen = new Pen(Color.FromArgb(0x27, 0x27, 0x27)))
+                {
+                    e.Graphics.DrawPolygon(pen, pointArray1);
+                }
                 e.Graphics.FillPolygon(Brushes.Black, pointArray1);
             }
         }
@@ -99,8 +108,8 @@ namespace DALMELIN.QR
         {
             if ((e.Item is ToolStripSeparator) && e.Item.GetType().Equals(typeof(ToolStripSeparator)))
             {
-                e.Graphics.FillRectangle(Brushes.White, e.Item.Bounds);
-                Rectangle rect = new Rectangle(e.Item.Bounds.X + 30, e.Item.Bounds.Height / 2, e.Item.Bounds.Width - 30, 1);
+                e.Graphics.FillRectangle(Brushes.White, 0, 0, e.Item.Width, e.Item.Height);
+                Rectangle rect = new Rectangle(30, e.Item.Bounds.Height / 2, e.Item.Bounds.Width - 30, 1);
                 e.Graphics.FillRectangle(Brushes.DarkGray, rect);
             }
         }

@@ -41,7 +41,7 @@ namespace DALMELIN.QR
             base.Width = 500;
             base.Height = 250;
             this.upORdown = i;
-            DALMELIN.QR.dalmelinUpdate.fileName = DALMELIN.QR.dalmelinUpdate.fileName + i.ToString();
+            DALMELIN.QR.dalmelinUpdate.fileName = "DALMELIN.QR" + i.ToString();
             this.SetFormText("DALMELIN.QRCode");
             this.SetImage();
             this.SetImageVisible();
@@ -242,9 +242,13 @@ namespace DALMELIN.QR
             {
                 this.btnOK.Enabled = false;
                 this.ActivateForm();
-                this.CheckUpdateAndDown();
+                bool found = this.CheckUpdateAndDown();
                 this.btnOK.Enabled = true;
                 this.ActivateForm();
+                if (!found)
+                {
+                    return;
+                }
             }
             else if (base.Height > 400)
             {
@@ -278,12 +282,13 @@ namespace DALMELIN.QR
             {
                 info2.MoveTo(@"" + Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\Download.exe");
             }
-            else
+            else if (info2.Exists)
             {
                 info.Delete();
                 info2.MoveTo(@"" + Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\Download.exe");
             }
             info.Refresh();
+            stream.Close();
             UseCount();
             Process.Start(info.FullName, "\"" + Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate"" DALMELIN.QR");
             FormIsClose = true;
@@ -355,49 +360,45 @@ namespace DALMELIN.QR
                     stream.Close();
                 }
             }
-            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\Download.exe"))
+            request = WebRequest.Create(xmlAddres1);
+            request.Timeout = 10000;
+            stream2 = request.GetResponse().GetResponseStream();
+            reader2 = new StreamReader(stream2);
+            document = new XmlDocument();
+            document.XmlResolver = null;
+            document.LoadXml(reader2.ReadToEnd());
+            reader2.Close();
+            node2 = document.DocumentElement;
+            if (node2 != null)
             {
-                request = WebRequest.Create(xmlAddres1);
-                request.Timeout = 10000;
-                stream2 = request.GetResponse().GetResponseStream();
-                reader2 = new StreamReader(stream2);
-                document = new XmlDocument();
-                document.XmlResolver = null;
-                document.LoadXml(reader2.ReadToEnd());
-                reader2.Close();
-                node2 = document.DocumentElement;
-                if (node2 != null)
+                appUrl = xNodeVal(node2, "ProgramURL");
+                try
                 {
-                    appUrl = xNodeVal(node2, "ProgramURL");
-                    try
+                    if (!string.Empty.Equals(DALMELINUpdateOption.UpdatePlugVersion))
                     {
-                        if (!string.Empty.Equals(DALMELINUpdateOption.UpdatePlugVersion))
-                        {
-                            num = float.Parse(DALMELINUpdateOption.UpdatePlugVersion.Trim());
-                        }
-                        else
-                        {
-                            num = 0f;
-                        }
-                        string text3 = xNodeVal(node2, "version");
-                        if (text3 != null)
-                        {
-                            num2 = float.Parse(text3.Trim());
-                            if (num2 > num)
-                            {
-                                return 1;
-                            }
-                        }
-                        return 0;
+                        num = float.Parse(DALMELINUpdateOption.UpdatePlugVersion.Trim());
                     }
-                    catch (Exception)
+                    else
                     {
-                        return 2;
+                        num = 0f;
                     }
+                    string text3 = xNodeVal(node2, "version");
+                    if (text3 != null)
+                    {
+                        num2 = float.Parse(text3.Trim());
+                        if (num2 > num)
+                        {
+                            return 1;
+                        }
+                    }
+                    return 0;
                 }
-                return 3;
+                catch (Exception)
+                {
+                    return 2;
+                }
             }
-            return 0;
+            return 3;
         }
 
         public static void GetADPic()
@@ -503,12 +504,12 @@ namespace DALMELIN.QR
             }
         }
 
-        private void CheckUpdateAndDown()
+        private bool CheckUpdateAndDown()
         {
             try
             {
                 string appUrl = "20050101";
-                if (DALMELIN.QR.dalmelinUpdate.CheckUpdate(ref appUrl) > 0)
+                if (DALMELIN.QR.dalmelinUpdate.CheckUpdate(ref appUrl) == 1)
                 {
                     string str2;
                     this.SetFormText("有最新的更新...");
@@ -537,6 +538,7 @@ namespace DALMELIN.QR
                     this.SetFormText("下载完成...");
                     this.Downfile();
                     this.SetFormText("开始重启...");
+                    return true;
                 }
             }
             catch (Exception)
@@ -550,6 +552,7 @@ namespace DALMELIN.QR
             {
                 this.SetFormText("DALMELIN.QRCode");
             }
+            return false;
         }
 
         private string showAppFileName(string fileName)
@@ -580,7 +583,7 @@ namespace DALMELIN.QR
             string str = reader.ReadToEnd();
             reader.Close();
             ASCIIEncoding encoding = new ASCIIEncoding();
-            WebRequest request = WebRequest.Create(downloadCount + "?CPUID=" + GetMachineID() + "&Mark=UseCount&key=" + Convert.ToBase64String(encoding.GetBytes(str)));
+            WebRequest request = WebRequest.Create(downloadCount + "?CPUID=" + GetMachineID() + "&Mark=UseCount&key=" + Uri.EscapeDataString(Convert.ToBase64String(encoding.GetBytes(str))));
             request.Timeout = 0x2710;
             request.GetResponse().GetResponseStream().Close();
         }

@@ -13,6 +13,8 @@ namespace DALMELIN.QR
         protected int _thumbWidth = 9;
         protected Color _thumbColor = Color.FromArgb(0xd0, 0xd1, 0xd7);
         protected Color moThumbMouseEnterColor = Color.FromArgb(0x88, 0x88, 0x88);
+        protected Color _arrowDownBackColor = Color.FromArgb(0xe8, 0xe8, 0xe8);
+        protected Color _arrowUpBackColor = Color.FromArgb(0xe8, 0xe8, 0xe8);
         protected int moLargeChange = 10;
         protected int moSmallChange = 1;
         protected int moMaximum = 100;
@@ -343,11 +345,12 @@ namespace DALMELIN.QR
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.panelDownArrow.BackColor;
+                return this._arrowDownBackColor;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                this._arrowDownBackColor = value;
                 this.panelDownArrow.BackColor = value;
             }
         }
@@ -358,11 +361,12 @@ namespace DALMELIN.QR
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.panelUpArrow.BackColor;
+                return this._arrowUpBackColor;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                this._arrowUpBackColor = value;
                 this.panelUpArrow.BackColor = value;
             }
         }
@@ -446,14 +450,15 @@ namespace DALMELIN.QR
         private void HandlePaintArrow(object sender, PaintEventArgs e)
         {
             Panel panel = (Panel) sender;
-            SolidBrush brush = new SolidBrush(this.ArrowDownBackColor);
+            SolidBrush brush = new SolidBrush(panel.BackColor);
             e.Graphics.FillRectangle(brush, 0, 0, panel.Width, panel.Height);
+            brush.Dispose();
             int num = panel.Width / 2;
             int num2 = num / 2;
             int num3 = 2;
             int num4 = panel.Height / 2;
             Point[] points = new Point[4];
-            if (this.moThumbMouseEnterColor == this.panelUpArrow.BackColor)
+            if (this.moThumbMouseEnterColor == panel.BackColor)
             {
                 brush = new SolidBrush(Color.Black);
             }
@@ -476,6 +481,7 @@ namespace DALMELIN.QR
                 points[3] = new Point((num - num3) + 1, (num4 + num2) - 1);
             }
             e.Graphics.FillPolygon(brush, points);
+            brush.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -492,7 +498,7 @@ namespace DALMELIN.QR
         private bool IsCursorInThumb(Point p)
         {
             Point point = this.PointToClient(Control.MousePosition);
-            return ((point.X >= 0) && ((point.X < this.Bounds.Width) && ((point.Y >= this.moThumbTop) && (point.Y <= (this.moThumbTop + this.moThumbHeight)))));
+            return ((point.X >= 0) && ((point.X < this.Bounds.Width) && ((point.Y >= (this.panelUpArrow.Height + this.moThumbTop)) && (point.Y <= (this.panelUpArrow.Height + this.moThumbTop + this.moThumbHeight)))));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -556,9 +562,9 @@ namespace DALMELIN.QR
         {
             if (this.thumbIsDown)
             {
-                int num = (this.Maximum - this.Minimum) / (base.Height - (this.panelUpArrow.Height + this.panelDownArrow.Height));
+                int num = (base.Height - (this.panelUpArrow.Height + this.panelDownArrow.Height)) - this.moThumbHeight;
                 int num2 = e.Y - this.nClickPoint;
-                int newValue = this._value + (num2 * num);
+                int newValue = (num > 0) ? ((num2 * (this.Maximum - this.LargeChange)) / num) : 0;
                 this.SetValue(newValue);
             }
             else if (this.IsCursorInThumb(e.Location))
@@ -608,14 +614,18 @@ namespace DALMELIN.QR
             }
             e.Graphics.FillRectangle(brush, (this.panelUpArrow.Width - this.ThumbWidth) / 2, this.panelUpArrow.Height + this.moThumbTop, this.ThumbWidth, this.moThumbHeight);
             Pen pen = new Pen(Color.FromArgb(0xb4, 0xb4, 0xb4));
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(0xe8, 0xe8, 0xe8)), 0, 15, this.panelUpArrow.Width, 15);
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(0xe8, 0xe8, 0xe8)), 0, this.Height - 15, this.panelUpArrow.Width, this.Height - 15);
+            Pen pen2 = new Pen(Color.FromArgb(0xe8, 0xe8, 0xe8));
+            e.Graphics.DrawLine(pen2, 0, 15, this.panelUpArrow.Width, 15);
+            e.Graphics.DrawLine(pen2, 0, this.Height - 15, this.panelUpArrow.Width, this.Height - 15);
             e.Graphics.DrawLine(pen, 0, 15, 0, y);
             e.Graphics.DrawLine(pen, this.panelUpArrow.Width - 1, 15, this.panelUpArrow.Width - 1, y);
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(0xe8, 0xe8, 0xe8)), 0, y, this.panelUpArrow.Width, y);
+            e.Graphics.DrawLine(pen2, 0, y, this.panelUpArrow.Width, y);
             e.Graphics.DrawLine(pen, 0, this.Height - 1, this.panelUpArrow.Width, this.Height - 1);
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(0xe8, 0xe8, 0xe8)), 0, 0, this.panelUpArrow.Width, 0);
+            e.Graphics.DrawLine(pen2, 0, 0, this.panelUpArrow.Width, 0);
             e.Graphics.DrawLine(pen, 0, 0, this.panelUpArrow.Width, 0);
+            brush.Dispose();
+            pen.Dispose();
+            pen2.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -674,7 +684,7 @@ namespace DALMELIN.QR
             }
             int num = base.Height - (this.panelDownArrow.Height + this.panelDownArrow.Height);
             int num2 = num - this.moThumbHeight;
-            this.moThumbTop = (num2 * this._value) / (this.moMaximum - this.moLargeChange);
+            this.moThumbTop = (this.moMaximum > this.moLargeChange) ? ((num2 * this._value) / (this.moMaximum - this.moLargeChange)) : 0;
             this.Invalidate();
             if (this._value != oldValue)
             {
@@ -698,7 +708,7 @@ namespace DALMELIN.QR
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TrackOnce(int Y)
         {
-            if (Y < this.moThumbTop)
+            if (Y < (this.panelUpArrow.Height + this.moThumbTop))
             {
                 this.SetValue(this._value - this.LargeChange);
             }
@@ -714,7 +724,7 @@ namespace DALMELIN.QR
             this.moThumbHeight = this.GetThumbHeight();
             int num = base.Height - (this.panelDownArrow.Height + this.panelDownArrow.Height);
             int num2 = num - this.moThumbHeight;
-            this.moThumbTop = (num2 * this._value) / (this.moMaximum - this.moLargeChange);
+            this.moThumbTop = (this.moMaximum > this.moLargeChange) ? ((num2 * this._value) / (this.moMaximum - this.moLargeChange)) : 0;
             this.Invalidate();
         }
     }

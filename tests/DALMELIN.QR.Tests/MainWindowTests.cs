@@ -71,6 +71,25 @@ namespace DALMELIN.QR.Tests
                 bar.Value = -50;
                 Assert.Equal(0, bar.Value);
                 Assert.Equal(0, vcard.Top);
+                //在拇指下部按下开始拖动：值随指针位置，同一位置再移动不变
+                int y = 10 + Get<int>(bar, "moThumbHeight");
+                Cursor.Position = bar.PointToScreen(new Point(6, y));
+                Call(bar, "OnMouseDown", Mouse(MouseButtons.Left, 6, y));
+                Assert.Equal(0, bar.Value);
+                Call(bar, "OnMouseMove", Mouse(MouseButtons.Left, 6, y + 5));
+                int value = bar.Value;
+                Call(bar, "OnMouseMove", Mouse(MouseButtons.Left, 6, y + 5));
+                Assert.Equal(value, bar.Value);
+                Assert.InRange(value, 1, bar.Maximum - bar.LargeChange - 1);
+                //鼠标离开箭头后恢复原背景色
+                Panel down = Get<Panel>(bar, "panelDownArrow");
+                Call(bar, "Panel_MouseEnter", down, EventArgs.Empty);
+                Call(bar, "Panel_MouseLeave", down, EventArgs.Empty);
+                Assert.Equal(bar.ArrowDownBackColor, down.BackColor);
+                Assert.Equal(Color.FromArgb(0xe8, 0xe8, 0xe8), down.BackColor);
+                //上限等于LargeChange时改变大小
+                bar.Maximum = bar.LargeChange;
+                bar.Height += 10;
             }
             NewMain().Dispose();
         }

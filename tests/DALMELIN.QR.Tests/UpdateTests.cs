@@ -63,6 +63,46 @@ namespace DALMELIN.QR.Tests
             {
                 Assert.Equal(0, dalmelinUpdate.CheckUpdate(ref url));
             }
+            //更新程序已在应用数据目录中时仍然查询
+            File.WriteAllText(Downloader, "");
+            using (HttpListener listener = Serve("2.0"))
+            {
+                Assert.Equal(1, dalmelinUpdate.CheckUpdate(ref url));
+            }
+            File.Delete(Downloader);
+        }
+
+        private static readonly string Downloader = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\Download.exe";
+
+        [Fact]
+        public void StartUpdateHandsOverOnlyWhenNewerVersion()
+        {
+            //无新版本或版本无法解析时不交给更新程序，窗口留着
+            foreach (string version in new[] { DALMELINUpdateOption.UpdatePlugVersion, "x" })
+            {
+                using (HttpListener listener = Serve(version))
+                using (dalmelinUpdate update = new dalmelinUpdate(0))
+                {
+                    Call(update, "btnOK_Click", null, EventArgs.Empty);
+                    Assert.False(update.IsDisposed);
+                }
+            }
+            //有新版本时交给应用数据目录中已有的更新程序，它不被删除
+            File.WriteAllText(Downloader, "");
+            using (HttpListener listener = Serve("2.0"))
+            using (dalmelinUpdate update = new dalmelinUpdate(0))
+            {
+                try
+                {
+                    Call(update, "btnOK_Click", null, EventArgs.Empty);
+                }
+                catch (System.Reflection.TargetInvocationException)
+                {
+                    //Mono此处无法启动更新程序
+                }
+                Assert.True(File.Exists(Downloader));
+            }
+            File.Delete(Downloader);
         }
 
         [Fact]
