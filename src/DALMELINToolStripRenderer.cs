@@ -20,8 +20,7 @@ namespace DALMELIN.QR
                 Rectangle rect = new Rectangle(0, 0, e.Item.Width - 1, e.Item.Height - 1);
                 if (e.Item.Selected)
                 {
-                    Color c = Color.FromArgb(0x89, 0xd0, 0xf5);
-                    using (SolidBrush brush = new SolidBrush(c))
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(0x89, 0xd0, 0xf5)))
                     {
                         e.Graphics.FillRectangle(brush, rect);
                     }
@@ -32,26 +31,25 @@ namespace DALMELIN.QR
                 }
                 else
                 {
-                    using (SolidBrush brush3 = new SolidBrush(Color.FromArgb(0xf5, 0xf5, 0xf5)))
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(0xf5, 0xf5, 0xf5)))
                     {
-                        e.Graphics.FillRectangle(brush3, rect);
+                        e.Graphics.FillRectangle(brush, rect);
                     }
                     e.Graphics.FillRectangle(SystemBrushes.InactiveCaptionText, new Rectangle(0, 0, 2, e.Item.Height));
                 }
             }
             else
             {
-                Rectangle rectangle4 = new Rectangle(0, 1, e.Item.Width - 1, e.Item.Height - 2);
+                Rectangle rect = new Rectangle(0, 1, e.Item.Width - 1, e.Item.Height - 2);
                 if (e.Item.Selected)
                 {
-                    Color color2 = Color.FromArgb(0x89, 0xd0, 0xf5);
-                    using (SolidBrush brush4 = new SolidBrush(color2))
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(0x89, 0xd0, 0xf5)))
                     {
-                        e.Graphics.FillRectangle(brush4, rectangle4);
+                        e.Graphics.FillRectangle(brush, rect);
                     }
-                    using (Pen pen2 = new Pen(Color.FromArgb(0x26, 160, 0xd9)))
+                    using (Pen pen = new Pen(Color.FromArgb(0x26, 160, 0xd9)))
                     {
-                        e.Graphics.DrawRectangle(pen2, rectangle4);
+                        e.Graphics.DrawRectangle(pen, rect);
                     }
                 }
             }
@@ -84,8 +82,8 @@ namespace DALMELIN.QR
                 using (Pen pen = new Pen(Color.FromArgb(0x27, 0x27, 0x27)))
                 using (SolidBrush brush = new SolidBrush(Color.FromArgb(0x27, 0x27, 0x27)))
                 {
-                    path.AddLine((PointF) new Point(x, y - 3), (PointF) new Point(x + 3, y));
-                    path.AddLine((PointF) new Point(x, y + 3), (PointF) new Point(x, y - 3));
+                    path.AddLine(new Point(x, y - 3), new Point(x + 3, y));
+                    path.AddLine(new Point(x, y + 3), new Point(x, y - 3));
                     e.Graphics.DrawPath(pen, path);
                     e.Graphics.FillPath(brush, path);
                 }
@@ -93,14 +91,14 @@ namespace DALMELIN.QR
             else if (e.Item.Owner != null)
             {
                 int x = e.ArrowRectangle.Left;
-                int num3 = x + e.ArrowRectangle.Width;
-                int num4 = e.ArrowRectangle.Top + (e.ArrowRectangle.Height / 2);
-                Point[] pointArray1 = new Point[] { new Point(x, num4 - 3), new Point(num3 - 1, num4 - 3), new Point((x + (e.ArrowRectangle.Width / 2)) - 1, num4 + 2) };
+                int right = x + e.ArrowRectangle.Width;
+                int y = e.ArrowRectangle.Top + (e.ArrowRectangle.Height / 2);
+                Point[] points = new Point[] { new Point(x, y - 3), new Point(right - 1, y - 3), new Point((x + (e.ArrowRectangle.Width / 2)) - 1, y + 2) };
                 using (Pen pen = new Pen(Color.FromArgb(0x27, 0x27, 0x27)))
                 {
-                    e.Graphics.DrawPolygon(pen, pointArray1);
+                    e.Graphics.DrawPolygon(pen, points);
                 }
-                e.Graphics.FillPolygon(Brushes.Black, pointArray1);
+                e.Graphics.FillPolygon(Brushes.Black, points);
             }
         }
 
