@@ -441,9 +441,9 @@ namespace DALMELIN.QR
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetThumbHeight()
         {
-            int num = base.Height - (this.panelDownArrow.Height + this.panelDownArrow.Height);
-            int num2 = (this.LargeChange * num) / (this.Maximum - this.Minimum);
-            return ((num2 <= this.minThumbHeight) ? this.minThumbHeight : num2);
+            int trackHeight = base.Height - (this.panelDownArrow.Height + this.panelDownArrow.Height);
+            int thumbHeight = (this.LargeChange * trackHeight) / (this.Maximum - this.Minimum);
+            return ((thumbHeight <= this.minThumbHeight) ? this.minThumbHeight : thumbHeight);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -453,10 +453,10 @@ namespace DALMELIN.QR
             SolidBrush brush = new SolidBrush(panel.BackColor);
             e.Graphics.FillRectangle(brush, 0, 0, panel.Width, panel.Height);
             brush.Dispose();
-            int num = panel.Width / 2;
-            int num2 = num / 2;
-            int num3 = 2;
-            int num4 = panel.Height / 2;
+            int centerX = panel.Width / 2;
+            int half = centerX / 2;
+            int inset = 2;
+            int centerY = panel.Height / 2;
             Point[] points = new Point[4];
             if (this.moThumbMouseEnterColor == panel.BackColor)
             {
@@ -468,17 +468,17 @@ namespace DALMELIN.QR
             }
             if (panel == this.panelUpArrow)
             {
-                points[0] = new Point((num - num2) + (num3 - 1), num4 + 1);
-                points[1] = new Point((num - num3) + 1, (num4 - num2) + 1);
-                points[2] = new Point((num + num3) - 1, (num4 - num2) + 1);
-                points[3] = new Point((num + num2) - (num3 - 1), num4 + 1);
+                points[0] = new Point((centerX - half) + (inset - 1), centerY + 1);
+                points[1] = new Point((centerX - inset) + 1, (centerY - half) + 1);
+                points[2] = new Point((centerX + inset) - 1, (centerY - half) + 1);
+                points[3] = new Point((centerX + half) - (inset - 1), centerY + 1);
             }
             else
             {
-                points[0] = new Point((num - num2) + (num3 - 1), num4 - 1);
-                points[1] = new Point((num + num2) - (num3 - 1), num4 - 1);
-                points[2] = new Point((num + num3) - 1, (num4 + num2) - 1);
-                points[3] = new Point((num - num3) + 1, (num4 + num2) - 1);
+                points[0] = new Point((centerX - half) + (inset - 1), centerY - 1);
+                points[1] = new Point((centerX + half) - (inset - 1), centerY - 1);
+                points[2] = new Point((centerX + inset) - 1, (centerY + half) - 1);
+                points[3] = new Point((centerX - inset) + 1, (centerY + half) - 1);
             }
             e.Graphics.FillPolygon(brush, points);
             brush.Dispose();
@@ -562,9 +562,9 @@ namespace DALMELIN.QR
         {
             if (this.thumbIsDown)
             {
-                int num = (base.Height - (this.panelUpArrow.Height + this.panelDownArrow.Height)) - this.moThumbHeight;
-                int num2 = e.Y - this.nClickPoint;
-                int newValue = (num > 0) ? ((num2 * (this.Maximum - this.LargeChange)) / num) : 0;
+                int travel = (base.Height - (this.panelUpArrow.Height + this.panelDownArrow.Height)) - this.moThumbHeight;
+                int thumbTop = e.Y - this.nClickPoint;
+                int newValue = (travel > 0) ? ((thumbTop * (this.Maximum - this.LargeChange)) / travel) : 0;
                 this.SetValue(newValue);
             }
             else if (this.IsCursorInThumb(e.Location))
@@ -603,7 +603,7 @@ namespace DALMELIN.QR
         protected override void OnPaint(PaintEventArgs e)
         {
             int y = base.Height - ((this.panelUpArrow.Height + this.panelDownArrow.Height) - 2);
-            SolidBrush brush = null;
+            SolidBrush brush;
             if (this.thumbIsEnter || this.thumbIsDown)
             {
                 brush = new SolidBrush(this.moThumbMouseEnterColor);
@@ -682,9 +682,9 @@ namespace DALMELIN.QR
             {
                 this._value = newValue;
             }
-            int num = base.Height - (this.panelDownArrow.Height + this.panelDownArrow.Height);
-            int num2 = num - this.moThumbHeight;
-            this.moThumbTop = (this.moMaximum > this.moLargeChange) ? ((num2 * this._value) / (this.moMaximum - this.moLargeChange)) : 0;
+            int trackHeight = base.Height - (this.panelDownArrow.Height + this.panelDownArrow.Height);
+            int travel = trackHeight - this.moThumbHeight;
+            this.moThumbTop = (this.moMaximum > this.moLargeChange) ? ((travel * this._value) / (this.moMaximum - this.moLargeChange)) : 0;
             this.Invalidate();
             if (this._value != oldValue)
             {
@@ -722,9 +722,9 @@ namespace DALMELIN.QR
         private void ZZYvScrollbar_SizeChanged(object sender, EventArgs e)
         {
             this.moThumbHeight = this.GetThumbHeight();
-            int num = base.Height - (this.panelDownArrow.Height + this.panelDownArrow.Height);
-            int num2 = num - this.moThumbHeight;
-            this.moThumbTop = (this.moMaximum > this.moLargeChange) ? ((num2 * this._value) / (this.moMaximum - this.moLargeChange)) : 0;
+            int trackHeight = base.Height - (this.panelDownArrow.Height + this.panelDownArrow.Height);
+            int travel = trackHeight - this.moThumbHeight;
+            this.moThumbTop = (this.moMaximum > this.moLargeChange) ? ((travel * this._value) / (this.moMaximum - this.moLargeChange)) : 0;
             this.Invalidate();
         }
     }
