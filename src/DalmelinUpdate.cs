@@ -41,7 +41,7 @@ namespace DALMELIN.QR
             base.Width = 500;
             base.Height = 250;
             this.upORdown = i;
-            DALMELIN.QR.dalmelinUpdate.fileName = "DALMELIN.QR" + i.ToString();
+            fileName = "DALMELIN.QR" + i.ToString();
             this.SetFormText("DALMELIN.QRCode");
             this.SetImage();
             this.SetImageVisible();
@@ -72,7 +72,7 @@ namespace DALMELIN.QR
         private void InitializeComponent()
         {
             this.components = new Container();
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(DALMELIN.QR.dalmelinUpdate));
+            ComponentResourceManager manager = new ComponentResourceManager(typeof(dalmelinUpdate));
             this.lblTip = new Label();
             this.pictureBox1 = new PictureBox();
             this.btnOK = new Button();
@@ -174,9 +174,9 @@ namespace DALMELIN.QR
             {
                 base.Invoke(new MethodInvoker(this.SetImage));
             }
-            else if (DALMELIN.QR.dalmelinUpdate.adPic != null)
+            else if (adPic != null)
             {
-                this.pictureBox1.Image = new Bitmap(DALMELIN.QR.dalmelinUpdate.adPic, base.Width, base.Height - 0x7a);
+                this.pictureBox1.Image = new Bitmap(adPic, base.Width, base.Height - 0x7a);
                 this.pictureBox1.Size = new Size(base.Width, base.Height - 0x7a);
                 this.pictureBox1.Top = 0x7a;
                 this.pictureBox1.Left = 0;
@@ -232,9 +232,6 @@ namespace DALMELIN.QR
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            FileStream stream;
-            FileInfo info;
-            FileInfo info2;
             this.picClose.Location = new Point(this.panelTitle.Width - this.picClose.Width, this.picClose.Top);
             this.picClose.Dock = DockStyle.Right;
             this.panelTitle.Height = 30;
@@ -275,17 +272,17 @@ namespace DALMELIN.QR
                 }
                 return;
             }
-            stream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\UseCount.ini", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            info = new FileInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\Download.exe");
-            info2 = new FileInfo(Application.StartupPath + @"\Download.exe");
+            FileStream stream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\UseCount.ini", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            FileInfo info = new FileInfo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\Download.exe");
+            FileInfo besideExe = new FileInfo(Application.StartupPath + @"\Download.exe");
             if (!info.Exists)
             {
-                info2.MoveTo(@"" + Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\Download.exe");
+                besideExe.MoveTo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\Download.exe");
             }
-            else if (info2.Exists)
+            else if (besideExe.Exists)
             {
                 info.Delete();
-                info2.MoveTo(@"" + Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\Download.exe");
+                besideExe.MoveTo(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\Download.exe");
             }
             info.Refresh();
             stream.Close();
@@ -297,20 +294,6 @@ namespace DALMELIN.QR
 
         public static int CheckUpdate(ref string appUrl)
         {
-            FileStream stream;
-            StreamReader reader;
-            string startupPath;
-            string text;
-            string[] strArray2;
-            byte[] buffer;
-            byte[] buffer2;
-            WebRequest request;
-            Stream stream2;
-            StreamReader reader2;
-            XmlDocument document;
-            XmlNode node2;
-            float num;
-            float num2;
             if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate"))
             {
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate");
@@ -321,14 +304,14 @@ namespace DALMELIN.QR
             }
             if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\UseCount.ini") || !File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate\UseCount.ini"))
             {
-                stream = File.Create(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate\UseCount.ini", 0x40);
+                FileStream stream = File.Create(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate\UseCount.ini", 0x40);
                 stream.Close();
                 stream = File.Create(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\UseCount.ini", 0x40);
                 stream.Close();
-                reader = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate\UseCount.ini");
-                startupPath = Application.StartupPath;
+                StreamReader reader = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate\UseCount.ini");
+                string startupPath = Application.StartupPath;
                 startupPath = startupPath.Replace(@"\", @"\\");
-                text = "[srv2.example]\r\n" + "SaveFilePath=" + startupPath + @"\Update.exe" + "\r\n"
+                string text = "[srv2.example]\r\n" + "SaveFilePath=" + startupPath + @"\Update.exe" + "\r\n"
                     + "[srv1.example]\r\n" + @"SaveFilePath=" + startupPath + @"\Update.exe" + "\r\n"
                     + "[srv3.example]\r\n" + @"SaveFilePath=" + startupPath + @"\Update.exe" + "\r\n"
                     + "[srv4.example]\r\n" + @"SaveFilePath=" + startupPath + @"\Update.exe" + "\r\n"
@@ -345,48 +328,48 @@ namespace DALMELIN.QR
                     + "[srv14.example]\r\n" + @"SaveFilePath=" + startupPath + @"\update.exe" + "\r\n"
                     + "[srv15.example]\r\n" + @"SaveFilePath=" + startupPath + @"\Update.exe" + "\r\n";
                 reader.Close();
-                strArray2 = text.Split(new char[] { '\n' });
-                if (strArray2.Length > 0)
+                string[] lines = text.Split(new char[] { '\n' });
+                if (lines.Length > 0)
                 {
-                    buffer = new byte[0x40];
-                    buffer2 = Encoding.GetEncoding(0).GetBytes(text);
+                    byte[] buffer = new byte[0x40];
+                    byte[] bytes = Encoding.GetEncoding(0).GetBytes(text);
                     stream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\DALMELIN.QR\dalmelinUpdate\UseCount.ini", FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
                     stream.Write(buffer, 0, buffer.Length);
-                    stream.Write(buffer2, 0, buffer2.Length);
+                    stream.Write(bytes, 0, bytes.Length);
                     stream.Close();
                     stream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\dalmelinUpdate\UseCount.ini", FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
                     stream.Write(buffer, 0, buffer.Length);
-                    stream.Write(buffer2, 0, buffer2.Length);
+                    stream.Write(bytes, 0, bytes.Length);
                     stream.Close();
                 }
             }
-            request = WebRequest.Create(xmlAddres1);
+            WebRequest request = WebRequest.Create(xmlAddres1);
             request.Timeout = 10000;
-            stream2 = request.GetResponse().GetResponseStream();
-            reader2 = new StreamReader(stream2);
-            document = new XmlDocument();
+            Stream responseStream = request.GetResponse().GetResponseStream();
+            StreamReader responseReader = new StreamReader(responseStream);
+            XmlDocument document = new XmlDocument();
             document.XmlResolver = null;
-            document.LoadXml(reader2.ReadToEnd());
-            reader2.Close();
-            node2 = document.DocumentElement;
-            if (node2 != null)
+            document.LoadXml(responseReader.ReadToEnd());
+            responseReader.Close();
+            XmlNode root = document.DocumentElement;
+            if (root != null)
             {
-                appUrl = xNodeVal(node2, "ProgramURL");
+                appUrl = xNodeVal(root, "ProgramURL");
                 try
                 {
+                    float currentVersion;
                     if (!string.Empty.Equals(DALMELINUpdateOption.UpdatePlugVersion))
                     {
-                        num = float.Parse(DALMELINUpdateOption.UpdatePlugVersion.Trim());
+                        currentVersion = float.Parse(DALMELINUpdateOption.UpdatePlugVersion.Trim());
                     }
                     else
                     {
-                        num = 0f;
+                        currentVersion = 0f;
                     }
-                    string text3 = xNodeVal(node2, "version");
-                    if (text3 != null)
+                    string version = xNodeVal(root, "version");
+                    if (version != null)
                     {
-                        num2 = float.Parse(text3.Trim());
-                        if (num2 > num)
+                        if (float.Parse(version.Trim()) > currentVersion)
                         {
                             return 1;
                         }
@@ -407,8 +390,7 @@ namespace DALMELIN.QR
             {
                 try
                 {
-                    Image image = ImageFromInternet(DALMELIN.QR.dalmelinUpdate.adPicUrl);
-                    DALMELIN.QR.dalmelinUpdate.adPic = image;
+                    adPic = ImageFromInternet(adPicUrl);
                 }
                 catch (Exception)
                 {
@@ -436,39 +418,31 @@ namespace DALMELIN.QR
 
         private static Image ImageFromInternet(string imgUrl)
         {
-            byte[] buffer;
-            WebResponse request;
-            Stream stream;
-            BinaryReader reader;
-            MemoryStream stream2;
-            int num;
-            Image image;
             try
             {
-                HttpWebRequest request2 = (HttpWebRequest) WebRequest.Create(new Uri(imgUrl));
-                request2.Timeout = 0x7530;
-                buffer = new byte[0x40];
-                request = request2.GetResponse();
-                stream = request.GetResponseStream();
-                reader = new BinaryReader(stream);
-                stream2 = new MemoryStream();
+                WebRequest request = WebRequest.Create(new Uri(imgUrl));
+                request.Timeout = 0x7530;
+                byte[] buffer = new byte[0x40];
+                WebResponse response = request.GetResponse();
+                Stream stream = response.GetResponseStream();
+                BinaryReader reader = new BinaryReader(stream);
+                MemoryStream memory = new MemoryStream();
+                int count;
                 do
                 {
-                    num = reader.Read(buffer, 0, 0x40);
-                    stream2.Write(buffer, 0, num);
+                    count = reader.Read(buffer, 0, buffer.Length);
+                    memory.Write(buffer, 0, count);
                 }
-                while (num > 0);
-                stream2.Position = 0;
-                System.Drawing.Image image1 = Image.FromStream(stream2);
-                image = image1;
+                while (count > 0);
+                memory.Position = 0;
+                Image image = Image.FromStream(memory);
                 stream.Close();
                 reader.Close();
                 return image;
             }
             catch (Exception exception)
             {
-                Exception exception2 = exception;
-                Console.WriteLine("获取广告图片出错：" + exception2.Message);
+                Console.WriteLine("获取广告图片出错：" + exception.Message);
                 return null;
             }
         }
@@ -509,28 +483,27 @@ namespace DALMELIN.QR
             try
             {
                 string appUrl = "20050101";
-                if (DALMELIN.QR.dalmelinUpdate.CheckUpdate(ref appUrl) == 1)
+                if (CheckUpdate(ref appUrl) == 1)
                 {
-                    string str2;
+                    string commandLine;
                     this.SetFormText("有最新的更新...");
                     this.SetFormText("开始下载更新...");
-                    string str3 = Environment.OSVersion.Version.Major.ToString();
-                    string str4 = Environment.OSVersion.Version.Minor.ToString();
+                    string major = Environment.OSVersion.Version.Major.ToString();
                     try
                     {
-                        if (Convert.ToInt32(str3) >= 10)
+                        if (Convert.ToInt32(major) >= 10)
                         {
-                            str2 = string.Concat(new object[] { Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"\DALMELIN.QR\dalmelinUpdate\Download.exe ", appUrl, " ",this.showAppFileName(appUrl) ," ", fileName });
+                            commandLine = string.Concat(new object[] { Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"\DALMELIN.QR\dalmelinUpdate\Download.exe ", appUrl, " ",this.showAppFileName(appUrl) ," ", fileName });
                         }
                         else
                         {
-                            str2 = string.Concat(new object[] { Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"\DALMELIN.QR\dalmelinUpdate\Download.exe ", appUrl, " ",this.showAppFileName(appUrl) ," ", fileName });
+                            commandLine = string.Concat(new object[] { Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"\DALMELIN.QR\dalmelinUpdate\Download.exe ", appUrl, " ",this.showAppFileName(appUrl) ," ", fileName });
                             this.SetFormText("您使用的非 Windows 10 操作系统，无法使用自动更新功能，请按照以下操作步骤，将其覆盖");
                         }
                     }
                     catch (Exception)
                     {
-                        str2 = string.Concat(new object[] { Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"\DALMELIN.QR\dalmelinUpdate\Download.exe ", appUrl, " ",this.showAppFileName(appUrl) ," ", fileName });
+                        commandLine = string.Concat(new object[] { Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"\DALMELIN.QR\dalmelinUpdate\Download.exe ", appUrl, " ",this.showAppFileName(appUrl) ," ", fileName });
                         this.SetFormText("您使用的非 Windows 10 操作系统，无法使用自动更新功能，请按照以下操作步骤，将其覆盖");
                     }
                     this.SetImageVisible();
@@ -565,16 +538,16 @@ namespace DALMELIN.QR
                 {
                     return fileName;
                 }
-                string str3 = fileName.Substring(index + 1);
-                return (startupPath + @"\" + str3 + Environment.NewLine + Environment.NewLine);
+                string name = fileName.Substring(index + 1);
+                return (startupPath + @"\" + name + Environment.NewLine + Environment.NewLine);
             }
-            int length = fileName.LastIndexOf(@"\");
-            if (length < 0)
+            int lastIndex = fileName.LastIndexOf(@"\");
+            if (lastIndex < 0)
             {
                 return fileName;
             }
-            string str = fileName.Substring(length + 1);
-            return (startupPath + str + Environment.NewLine + Environment.NewLine);
+            string lastName = fileName.Substring(lastIndex + 1);
+            return (startupPath + lastName + Environment.NewLine + Environment.NewLine);
         }
 
         public static void UseCount()
@@ -601,9 +574,9 @@ namespace DALMELIN.QR
         public static string GetDiskSerialNumber()
         {
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia WHERE Tag='\\\\.\\PHYSICALDRIVE0'");
-            foreach (ManagementObject obj2 in searcher.Get())
+            foreach (ManagementObject obj in searcher.Get())
             {
-                return obj2["SerialNumber"].ToString();
+                return obj["SerialNumber"].ToString();
             }
             return null;
         }
