@@ -136,7 +136,7 @@ namespace DALMELIN.QR.Codec
     /// </summary>
     public static class BarcodeShow
     {
-        public static Bitmap ServerHost(string text, Bitmap image)
+        public static Bitmap AddText(string text, Bitmap image)
         {
             using (Font font = new Font("微软雅黑", Math.Max(8, image.Height / 5), GraphicsUnit.Pixel))
             {
