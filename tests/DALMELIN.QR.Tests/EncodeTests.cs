@@ -207,7 +207,7 @@ namespace DALMELIN.QR.Tests
                 Get<ComboBox>(set, "cboEncoder").SelectedIndex = 2;
                 Get<ComboBox>(set, "cboCard").SelectedIndex = 1;
                 Get<CheckBox>(set, "chkRealTime").Checked = true;
-                Call(set, "button1_Click", null, EventArgs.Empty);
+                Call(set, "btnOK_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, set.DialogResult);
             }
             Assert.Equal(5, QRMain.QRVersion);
